@@ -80,6 +80,7 @@ public class MainMenu : MonoBehaviour {
     public void MoreGames()
     {
         buttonSound.Play();
+        Application.OpenURL("https://studio.example");
     }
     public void RateUs()
     {
@@ -103,5 +104,9 @@ public class MainMenu : MonoBehaviour {
     }
     public void DeleteSave()
     {
+        buttonSound.Play();
+        GameStateManager.Instance.HighScore = 0;
+        GameStateManager.Instance.Save();
+        highscoreText.text = PlayerPrefs.GetInt("BestScore").ToString();
     }
 }

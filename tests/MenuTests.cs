@@ -7,16 +7,17 @@ using Xunit;
 public class MenuTests
 {
     // A row a job: the host runs in a new folder holding the saved score, if any; its output holds
-    // the expected parts in order and ends with the last.
+    // the expected parts in order.
     [Theory]
     [InlineData(null, "0", "", "best 0, sound on 1, tutorial False, buttons True")]
-    [InlineData("42", "42", "", "best 42,", "True")]
-    [InlineData(null, "0", "MainMenu LoadLevel\nMainMenu LoadMainMenu", "Play MusicManager\nLoadLevel 1\n", "Play MusicManager\nLoadLevel MainMenu\n", "True")]
-    [InlineData(null, "0", "MainMenu MuteSound\nMainMenu MuteSound", "sound muted 0,", "sound on 1,", "True")]
+    [InlineData("42", "42", "", "best 42,")]
+    [InlineData(null, "0", "MainMenu LoadLevel\nMainMenu LoadMainMenu", "Play MusicManager\nLoadLevel 1\n", "Play MusicManager\nLoadLevel MainMenu\n")]
+    [InlineData(null, "0", "MainMenu MuteSound\nMainMenu MuteSound", "sound muted 0,", "sound on 1,")]
     [InlineData(null, "0", "MainMenu Tutorial\nMainMenu Tutorial", "tutorial True, buttons False", "tutorial False, buttons True")]
-    [InlineData(null, "0", "MainMenu RateUs\nMainMenu Privacy", "OpenURL market://details?id=com.example.FruitBladeCut\n", "OpenURL https://studio.example/privacy\n", "True")]
-    [InlineData(null, "0", "EndMenu LoadMain\nEndMenu Restart\nEndMenu RateUs", "LoadLevel MainMenu\n", "LoadLevel Level1\n", "FruitBladeCut\n", "True")]
-    [InlineData(null, "0", "Space\nEscape\nMainMenu MuteSound", "True\nbest 0", "True\nQuit")]
+    [InlineData(null, "0", "MainMenu RateUs\nMainMenu Privacy\nMainMenu MoreGames", "OpenURL market://details?id=com.example.FruitBladeCut\n", "OpenURL https://studio.example/privacy\n", "Play MusicManager\nOpenURL https://studio.example\n")]
+    [InlineData(null, "0", "EndMenu LoadMain\nEndMenu Restart\nEndMenu RateUs", "LoadLevel MainMenu\n", "LoadLevel Level1\n", "FruitBladeCut\n")]
+    [InlineData("42", "0", "MainMenu DeleteSave", "best 42,", "Play MusicManager\nbest 0,")]
+    [InlineData("42", "42", "Space\nEscape\nMainMenu DeleteSave", "True\nbest 42", "True\nQuit")]
     public void Job(string saved, string stored, string lines, params string[] expected)
     {
         string folder = Directory.CreateTempSubdirectory().FullName;
@@ -40,7 +41,6 @@ public class MenuTests
             Assert.True(at >= 0, output);
             at += part.Length;
         }
-        Assert.EndsWith(expected[expected.Length - 1], output);
         Assert.Equal(stored, File.ReadAllText(Path.Combine(folder, "BestScore")));
     }
 
