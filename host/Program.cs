@@ -26,10 +26,11 @@ public static class Program
         for (string line = ""; line != null; line = Console.ReadLine())
         {
             string[] words = line.Split(' ');
+            GameObject clicked = GameObject.Find(words[0]);
             Input.released = Enum.IsDefined(typeof(KeyCode), line) ? Enum.Parse<KeyCode>(line) : KeyCode.None;
-            if (words.Length == 2 && GameObject.Find(words[0]) != null)
+            if (words.Length == 2 && clicked != null)
             {
-                GameObject.Find(words[0]).SendMessage(words[1]);
+                clicked.SendMessage(words[1]);
             }
             Array.ForEach(objects, o => o.SendMessage("Update"));
             Console.WriteLine("best " + highscore.text + ", sound " + mainMenu.soundOn.sprite.name + " " + AudioListener.volume

@@ -31,7 +31,7 @@ public class MenuTests
         Process host = Process.Start(start);
         host.StandardInput.WriteLine(lines);
         host.StandardInput.Close();
-        string output = host.StandardOutput.ReadToEnd().TrimEnd();
+        string output = host.StandardOutput.ReadToEnd();
         host.WaitForExit();
         Assert.Equal(0, host.ExitCode);
         int at = 0;
